@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class SkipFinalImage8 : MonoBehaviour
+{
+    /// <summary>
+    /// Needs a collider on this object, or clicks never arrive here.
+    /// </summary>
+    private void OnMouseDown()
+    {
+        UnityEngine.SceneManagement.SceneManager.LoadScene("FifthScene");
+    }
+}
