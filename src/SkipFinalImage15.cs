@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SkipFinalImage15 : MonoBehaviour
+{
+    public static bool MP;
+}
