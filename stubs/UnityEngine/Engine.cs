@@ -226,20 +226,20 @@ namespace UnityEngine
         public static void Run(float seconds)
         {
             int frames = Math.Max(1, (int)Math.Ceiling(seconds / Step));
-            for (int i = 0; i < frames; i++) Frame(seconds / frames);
+            for (int i = 0; i < frames; i++) Frame((double)seconds / frames);
         }
 
-        static void Frame(float length)
+        static void Frame(double length)
         {
             now += length;
-            Time.deltaTime = length;
+            Time.deltaTime = (float)length;
             foreach (var o in SceneManager.objects.ToList())
             {
                 var body = o.GetComponent<Rigidbody2D>();
                 if (body != null && o.activeSelf)
                 {
                     var p = o.transform.position;
-                    o.transform.position = new Vector3(p.x + body.velocity.x * length, p.y + body.velocity.y * length, p.z);
+                    o.transform.position = new Vector3(p.x + body.velocity.x * Time.deltaTime, p.y + body.velocity.y * Time.deltaTime, p.z);
                 }
                 foreach (var script in o.GetComponents<MonoBehaviour>())
                 {
