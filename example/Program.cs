@@ -16,7 +16,12 @@ public static class Program
 
     public static void Main()
     {
-        for (string line; (line = Console.ReadLine()) != null;) Console.Write(Play(line));
+        for (string line; (line = Console.ReadLine()) != null;)
+        {
+            // As the engine logs an error and plays on, a bad command is said and the next one read.
+            try { Console.Write(Play(line)); }
+            catch (Exception e) { Console.WriteLine(e.Message); }
+        }
     }
 
     /// <summary>Plays one command and returns what the program prints for it.</summary>
@@ -60,6 +65,11 @@ public static class Program
     {
         var placed = SceneManager.GetActiveScene().GetRootGameObjects().FirstOrDefault(o => o.name == type.Name);
         if (placed != null) return placed;
+        var set = values.Select(v => v.Split('=')).Select(pair =>
+        {
+            var field = type.GetField(pair[0], Fields) ?? throw new ArgumentException($"unknown field: {pair[0]}");
+            return (field, value: Convert.ChangeType(pair[1], field.FieldType, CultureInfo.InvariantCulture));
+        }).ToList();
         var go = new GameObject(type.Name);
         go.SetActive(false);
         var script = go.AddComponent(type);
@@ -70,11 +80,7 @@ public static class Program
             if (field.FieldType == typeof(Rigidbody2D)) go.AddComponent<Rigidbody2D>();
             if (field.FieldType == typeof(GameObject)) field.SetValue(script, Part(field.Name));
         }
-        foreach (var pair in values.Select(v => v.Split('=')))
-        {
-            var field = type.GetField(pair[0], Fields);
-            field.SetValue(script, Convert.ChangeType(pair[1], field.FieldType, CultureInfo.InvariantCulture));
-        }
+        foreach (var (field, value) in set) field.SetValue(script, value);
         go.SetActive(true);
         Host.Run(0); // the scene's first frame: its scripts have started before any input comes
         return go;
