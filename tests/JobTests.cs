@@ -124,7 +124,8 @@ public class JobTests
         Assert.Contains("Strelba Untagged shown (0.00, 0.00, 0.00) playing Shoot\n", fired);
         Assert.Contains("Pulya(Clone) Untagged shown (0.00, 0.00, 0.00)\n", fired);
 
-        var locked = Play("wait 2.8");
+        Assert.Equal(0, CountBullets(Play("wait 0.2")));
+        var locked = Play("wait 2.6");
         Assert.Equal(0, CountBullets(locked));
         Assert.DoesNotContain("Reload", locked);
 
