@@ -7,6 +7,7 @@ public class Tactic : MonoBehaviour
     [SerializeField] GameObject sign;
     void OnMouseDown()
     {
+        StopAllCoroutines();
         StartCoroutine(Activate());
     }
     IEnumerator Activate()

@@ -183,6 +183,7 @@ public class JobTests
         Assert.Contains("sign Untagged shown", Play("click Tactic"));
         Assert.Contains("sign Untagged shown", Play("wait 1.9"));
         Assert.Contains("sign Untagged hidden", Play("wait 0.1"));
+        Assert.Contains("sign Untagged shown", Play("click Tactic", "wait 1", "click Tactic", "wait 1.9"));
     }
 
     [Fact]

@@ -118,6 +118,8 @@ namespace UnityEngine
 
         public void StartCoroutine(IEnumerator routine) => Host.Resume(this, routine);
 
+        public void StopAllCoroutines() => Host.Stop(this);
+
         internal void Call(string method, object value = null)
         {
             var found = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -259,6 +261,8 @@ namespace UnityEngine
                 Resume(c.owner, c.routine);
             }
         }
+
+        internal static void Stop(MonoBehaviour owner) => waiting.RemoveAll(c => c.owner == owner);
 
         /// <summary>Runs a coroutine to its next yield, unless its object is gone.</summary>
         internal static void Resume(MonoBehaviour owner, IEnumerator routine)
