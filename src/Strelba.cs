@@ -8,11 +8,11 @@ public class Strelba : MonoBehaviour
     public AudioSource Reload;
     [SerializeField] GameObject Pulya;
     public GameObject Gun;
-    private bool IsActive;
+    private bool IsReloading;
     void Update()
     {
-        // GetKey stays true while held, so IsActive limits firing to one shot per 3 seconds.
-        if (Input.GetKey(KeyCode.LeftShift) && IsActive == false)
+        // GetKey stays true while held, so IsReloading limits firing to one shot per 3 seconds.
+        if (Input.GetKey(KeyCode.LeftShift) && IsReloading == false)
         {
             Shoot.Play();
             Gun = Instantiate(Pulya, transform.position, Quaternion.identity);
@@ -22,9 +22,9 @@ public class Strelba : MonoBehaviour
     IEnumerator reload()
     {
         // Set before the wait, so the next Update already sees the lock.
-        IsActive = true;
+        IsReloading = true;
         yield return new WaitForSeconds(3);
         Reload.Play();
-        IsActive = false;
+        IsReloading = false;
     }
 }
