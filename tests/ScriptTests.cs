@@ -5,10 +5,10 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The jobs of the scripts, played as commands through the example.</summary>
-public class JobTests
+/// <summary>What the scripts do, played as commands through the example.</summary>
+public class ScriptTests
 {
-    public JobTests()
+    public ScriptTests()
     {
         SceneManager.LoadScene("Test");
         SkipFinalImage9.Kuzya = SkipFinalImage9.Shniuk = SkipFinalImage15.MP = false;
